@@ -3,6 +3,128 @@ namespace AxANIMATEDGIFLib
     using System;
 
     /// <summary>
+    /// The ActiveX control hosted as a Windows Forms control, for the control's CLSID.
+    /// </summary>
+    [System.Windows.Forms.AxHost.ClsidAttribute("{50e43d86-a74d-11d0-98ce-004005249458}")]
+    public class AxAnimatedGif : System.Windows.Forms.AxHost
+    {
+        private ANIMATEDGIFLib._DAnimatedGif ocx;
+        private AxAnimatedGifEventMulticaster eventMulticaster;
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+
+        public AxAnimatedGif() : base("50e43d86-a74d-11d0-98ce-004005249458")
+        {
+        }
+
+        public event System.EventHandler IE4Restore;
+        public event System.EventHandler LeftMouseDown;
+        public event System.EventHandler LeftMouseUp;
+        public event System.EventHandler RightMouseDown;
+        public event System.EventHandler RightMouseUp;
+
+        public virtual void AboutBox()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AboutBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.AboutBox();
+        }
+
+        public virtual void MVSGIF()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MVSGIF", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.MVSGIF();
+        }
+
+        public virtual void Play()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Play", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.Play();
+        }
+
+        public virtual void PlayOnce()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PlayOnce", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.PlayOnce();
+        }
+
+        public virtual void Stop()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.Stop();
+        }
+
+        protected override void CreateSink()
+        {
+            this.eventMulticaster = new AxAnimatedGifEventMulticaster(this);
+            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(ANIMATEDGIFLib._DAnimatedGifEvents));
+        }
+
+        protected override void DetachSink()
+        {
+            this.cookie.Disconnect();
+        }
+
+        protected override void AttachInterfaces()
+        {
+            this.ocx = ((ANIMATEDGIFLib._DAnimatedGif)(this.GetOcx()));
+        }
+
+        internal void RaiseOnIE4Restore(object sender, System.EventArgs e)
+        {
+            if ((this.IE4Restore != null))
+            {
+                this.IE4Restore(sender, e);
+            }
+        }
+
+        internal void RaiseOnLeftMouseDown(object sender, System.EventArgs e)
+        {
+            if ((this.LeftMouseDown != null))
+            {
+                this.LeftMouseDown(sender, e);
+            }
+        }
+
+        internal void RaiseOnLeftMouseUp(object sender, System.EventArgs e)
+        {
+            if ((this.LeftMouseUp != null))
+            {
+                this.LeftMouseUp(sender, e);
+            }
+        }
+
+        internal void RaiseOnRightMouseDown(object sender, System.EventArgs e)
+        {
+            if ((this.RightMouseDown != null))
+            {
+                this.RightMouseDown(sender, e);
+            }
+        }
+
+        internal void RaiseOnRightMouseUp(object sender, System.EventArgs e)
+        {
+            if ((this.RightMouseUp != null))
+            {
+                this.RightMouseUp(sender, e);
+            }
+        }
+    }
+
+    /// <summary>
     ///Accessor class role of the event multiplexing.
     ///</summary>
     public class AxAnimatedGifEventMulticaster : ANIMATEDGIFLib._DAnimatedGifEvents

@@ -32,5 +32,20 @@ namespace ANIMATEDGIFLib
 
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(5)]
         public virtual extern void Stop();
+
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        public virtual extern event _DAnimatedGifEvents_IE4RestoreEventHandler IE4Restore;
+
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        public virtual extern event _DAnimatedGifEvents_LeftMouseDownEventHandler LeftMouseDown;
+
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        public virtual extern event _DAnimatedGifEvents_LeftMouseUpEventHandler LeftMouseUp;
+
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        public virtual extern event _DAnimatedGifEvents_RightMouseDownEventHandler RightMouseDown;
+
+        [method: MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        public virtual extern event _DAnimatedGifEvents_RightMouseUpEventHandler RightMouseUp;
     }
 }

@@ -460,6 +460,61 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 		System.GC.SuppressFinalize(this);
 	}
 
+	/// <summary>
+	/// Ends every connection that is still advised, then releases the connection point as the last
+	/// removal does.
+	/// </summary>
+	public void Finalize()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			// Null means no sink is advised and there is nothing to end
+			if (m_ConnectionPoint != null)
+			{
+				foreach (_DAnimatedGifEvents_SinkHelper EventSinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+				System.Runtime.InteropServices.Marshal.ReleaseComObject (m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
+	}
+
+	event _DAnimatedGifEvents_IE4RestoreEventHandler _DAnimatedGifEvents_Event.IE4Restore
+	{
+		add { add_IE4Restore(value); }
+		remove { remove_IE4Restore(value); }
+	}
+
+	event _DAnimatedGifEvents_LeftMouseDownEventHandler _DAnimatedGifEvents_Event.LeftMouseDown
+	{
+		add { add_LeftMouseDown(value); }
+		remove { remove_LeftMouseDown(value); }
+	}
+
+	event _DAnimatedGifEvents_LeftMouseUpEventHandler _DAnimatedGifEvents_Event.LeftMouseUp
+	{
+		add { add_LeftMouseUp(value); }
+		remove { remove_LeftMouseUp(value); }
+	}
+
+	event _DAnimatedGifEvents_RightMouseDownEventHandler _DAnimatedGifEvents_Event.RightMouseDown
+	{
+		add { add_RightMouseDown(value); }
+		remove { remove_RightMouseDown(value); }
+	}
+
+	event _DAnimatedGifEvents_RightMouseUpEventHandler _DAnimatedGifEvents_Event.RightMouseUp
+	{
+		add { add_RightMouseUp(value); }
+		remove { remove_RightMouseUp(value); }
+	}
+
 
 }
 
