@@ -2,8 +2,10 @@ namespace ANIMATEDGIFLib.Tests
 {
     using System;
     using System.Collections.Generic;
+    using System.Reflection;
     using System.Windows.Forms;
     using AxANIMATEDGIFLib;
+    using Stubs;
     using Xunit;
 
     public class AxAnimatedGifTests
@@ -38,6 +40,21 @@ namespace ANIMATEDGIFLib.Tests
             {
                 Assert.Throws<AxHost.InvalidActiveXStateException>(() => control.Play());
             }
+        }
+
+        [Fact]
+        public void PlaybackReachesTheAttachedControl()
+        {
+            var standIn = new AnimatedGifStandIn();
+            using (var control = new AxAnimatedGif())
+            {
+                // Mono's AxHost attaches no control, so the stand-in goes where AttachInterfaces keeps it.
+                typeof(AxAnimatedGif).GetField("ocx", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, standIn);
+                control.Play();
+                control.PlayOnce();
+                control.Stop();
+            }
+            Assert.Equal(new[] { "Play", "PlayOnce", "Stop" }, standIn.Calls);
         }
     }
 }
