@@ -43,6 +43,15 @@ namespace ANIMATEDGIFLib.Tests
             events.RightMouseUp += RightMouseUp;
         }
 
+        private void RemoveAll()
+        {
+            events.IE4Restore -= IE4Restore;
+            events.LeftMouseDown -= LeftMouseDown;
+            events.LeftMouseUp -= LeftMouseUp;
+            events.RightMouseDown -= RightMouseDown;
+            events.RightMouseUp -= RightMouseUp;
+        }
+
         [Fact]
         public void EachHandlerGetsItsOwnEventAndNoOther()
         {
@@ -57,20 +66,12 @@ namespace ANIMATEDGIFLib.Tests
             events.IE4Restore += () => fired.Add("stays");
             AddAll();
             AddAll();
-            events.IE4Restore -= IE4Restore;
-            events.LeftMouseDown -= LeftMouseDown;
-            events.LeftMouseUp -= LeftMouseUp;
-            events.RightMouseDown -= RightMouseDown;
-            events.RightMouseUp -= RightMouseUp;
+            RemoveAll();
             RaiseAll();
             Assert.Equal(new[] { "stays", "IE4Restore", "LeftMouseDown", "LeftMouseUp", "RightMouseDown", "RightMouseUp" }, fired);
 
             fired.Clear();
-            events.IE4Restore -= IE4Restore;
-            events.LeftMouseDown -= LeftMouseDown;
-            events.LeftMouseUp -= LeftMouseUp;
-            events.RightMouseDown -= RightMouseDown;
-            events.RightMouseUp -= RightMouseUp;
+            RemoveAll();
             RaiseAll();
             Assert.Equal(new[] { "stays" }, fired);
             Assert.Single(standIn.Sinks);
