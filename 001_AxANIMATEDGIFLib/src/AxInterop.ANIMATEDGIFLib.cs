@@ -24,47 +24,39 @@ namespace AxANIMATEDGIFLib
 
         public virtual void AboutBox()
         {
-            if ((this.ocx == null))
-            {
-                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AboutBox", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            }
-            this.ocx.AboutBox();
+            this.Attached("AboutBox").AboutBox();
         }
 
         public virtual void MVSGIF()
         {
-            if ((this.ocx == null))
-            {
-                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MVSGIF", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            }
-            this.ocx.MVSGIF();
+            this.Attached("MVSGIF").MVSGIF();
         }
 
         public virtual void Play()
         {
-            if ((this.ocx == null))
-            {
-                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Play", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            }
-            this.ocx.Play();
+            this.Attached("Play").Play();
         }
 
         public virtual void PlayOnce()
         {
-            if ((this.ocx == null))
-            {
-                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("PlayOnce", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
-            }
-            this.ocx.PlayOnce();
+            this.Attached("PlayOnce").PlayOnce();
         }
 
         public virtual void Stop()
         {
+            this.Attached("Stop").Stop();
+        }
+
+        /// <summary>
+        /// The attached control, for the named method; while none is attached the call is refused.
+        /// </summary>
+        private ANIMATEDGIFLib._DAnimatedGif Attached(string method)
+        {
             if ((this.ocx == null))
             {
-                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Stop", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(method, System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.Stop();
+            return this.ocx;
         }
 
         protected override void CreateSink()
