@@ -63,6 +63,8 @@ namespace ANIMATEDGIFLib.Tests
         [Fact]
         public void ARemovedHandlerGetsNoMoreEventsAndOneAddedTwiceIsRemovedTwice()
         {
+            // Removing a handler that was never added does nothing.
+            RemoveAll();
             events.IE4Restore += () => fired.Add("stays");
             AddAll();
             AddAll();

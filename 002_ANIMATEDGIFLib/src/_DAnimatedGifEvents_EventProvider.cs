@@ -91,7 +91,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			
 			// Search for sink associated with the passed in delegate
 			// and remove it from the ArrayList
-			int nEventSinks = m_aEventSinkHelpers.Count;
+			int nEventSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			// nEventSinks is read before RemoveAt and is not updated; the loop stays in range only
 			// because it breaks right after the first removal.
 			for (int i = 0; i < nEventSinks; i++)
@@ -180,7 +180,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			
 			// Search for sink associated with the passed in delegate
 			// and remove it from the ArrayList
-			int nEventSinks = m_aEventSinkHelpers.Count;
+			int nEventSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			for (int i = 0; i < nEventSinks; i++)
 			{
 				_DAnimatedGifEvents_SinkHelper EventSinkHelper;
@@ -260,7 +260,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			
 			// Search for sink associated with the passed in delegate
 			// and remove it from the ArrayList
-			int nEventSinks = m_aEventSinkHelpers.Count;
+			int nEventSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			for (int i = 0; i < nEventSinks; i++)
 			{
 				_DAnimatedGifEvents_SinkHelper EventSinkHelper;
@@ -340,7 +340,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			
 			// Search for sink associated with the passed in delegate
 			// and remove it from the ArrayList
-			int nEventSinks = m_aEventSinkHelpers.Count;
+			int nEventSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			for (int i = 0; i < nEventSinks; i++)
 			{
 				_DAnimatedGifEvents_SinkHelper EventSinkHelper;
@@ -420,7 +420,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			
 			// Search for sink associated with the passed in delegate
 			// and remove it from the ArrayList
-			int nEventSinks = m_aEventSinkHelpers.Count;
+			int nEventSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 			for (int i = 0; i < nEventSinks; i++)
 			{
 				_DAnimatedGifEvents_SinkHelper EventSinkHelper;
