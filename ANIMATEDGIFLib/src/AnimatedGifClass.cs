@@ -8,7 +8,7 @@ namespace ANIMATEDGIFLib
     /// Coclass binding: the Guid must match the registered component, and ComSourceInterfaces names
     /// the event interface whose events this class exposes.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x22), ComSourceInterfaces("ANIMATEDGIFLib._DAnimatedGifEvents\0\0"), ClassInterface((short) 0), Guid("50E43D86-A74D-11D0-98CE-004005249458")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ComSourceInterfaces("ANIMATEDGIFLib._DAnimatedGifEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("50E43D86-A74D-11D0-98CE-004005249458")]
     public class AnimatedGifClass : _DAnimatedGif, AnimatedGif, _DAnimatedGifEvents_Event
     {
         /// <summary>

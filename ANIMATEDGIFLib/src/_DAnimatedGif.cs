@@ -8,7 +8,7 @@ namespace ANIMATEDGIFLib
     /// Dispatch-only control interface; each call is made through IDispatch using the DispId, so
     /// these ids must match the component's.
     /// </summary>
-    [ComImport, Guid("50E43D84-A74D-11D0-98CE-004005249458"), InterfaceType((short) 2), TypeLibType((short) 0x1010)]
+    [ComImport, Guid("50E43D84-A74D-11D0-98CE-004005249458"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     public interface _DAnimatedGif
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-552)]

@@ -5,10 +5,10 @@ namespace ANIMATEDGIFLib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Dispatch-only (InterfaceType 2) event interface: calls arrive by DispId, so these ids, not
+    /// Dispatch-only event interface: calls arrive by DispId, so these ids, not
     /// method order, must match the component.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1000), Guid("50E43D85-A74D-11D0-98CE-004005249458"), InterfaceType((short) 2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("50E43D85-A74D-11D0-98CE-004005249458"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DAnimatedGifEvents
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(5)]
