@@ -22,9 +22,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 	{
 		// Find connection point for the Dispatch Interface for this EventClass class
 		UCOMIConnectionPoint pConnectionPoint = null ;
-		// The Guid(byte[]) constructor reads the first three fields in little-endian order, so
-		// changing any byte here asks the container for a different event interface.
-		Guid pIID = new Guid(new Byte[]{ 0x85, 0x3d, 0xe4, 0x50, 0x4d, 0xa7, 0xd0, 0x11, 0x98, 0xce, 0x00, 0x40, 0x05, 0x24, 0x94, 0x58 });
+		Guid pIID = typeof(_DAnimatedGifEvents).GUID;
 		
 		// A failure from FindConnectionPoint surfaces as an exception before m_ConnectionPoint is
 		// assigned, so the field stays null and the next add runs Init again.
