@@ -43,7 +43,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 
 	public void add_IE4Restore (_DAnimatedGifEvents_IE4RestoreEventHandler eventHandler)
 	{
-		System.Object objEventSinkHelper;
+		_DAnimatedGifEvents_SinkHelper objEventSinkHelper;
 
 		// Lock just this block for thread safety
 		System.Threading.Monitor.Enter(this);
@@ -65,8 +65,8 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			m_ConnectionPoint.Advise(objEventSinkHelper, out nCookie );
 
 			// Save utility information
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_dwCookie = nCookie;
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_IE4RestoreDelegate = eventHandler ;
+			objEventSinkHelper.m_dwCookie = nCookie;
+			objEventSinkHelper.m_IE4RestoreDelegate = eventHandler ;
 
 			// Add to ArrayList
 			m_aEventSinkHelpers.Add(objEventSinkHelper);
@@ -135,7 +135,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 	/// </summary>
 	public void add_LeftMouseDown(_DAnimatedGifEvents_LeftMouseDownEventHandler eventHandler)
 	{
-		System.Object objEventSinkHelper;
+		_DAnimatedGifEvents_SinkHelper objEventSinkHelper;
 
 		// Lock just this block for thread safety
 		System.Threading.Monitor.Enter(this);
@@ -153,8 +153,8 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			m_ConnectionPoint.Advise(objEventSinkHelper, out nCookie );
 
 			// Save utility information
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_dwCookie = nCookie;
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_LeftMouseDownDelegate = eventHandler ;
+			objEventSinkHelper.m_dwCookie = nCookie;
+			objEventSinkHelper.m_LeftMouseDownDelegate = eventHandler ;
 
 			// Add to ArrayList
 			m_aEventSinkHelpers.Add(objEventSinkHelper);
@@ -215,7 +215,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 	/// </summary>
 	public void add_RightMouseDown(_DAnimatedGifEvents_RightMouseDownEventHandler eventHandler)
 	{
-		System.Object objEventSinkHelper;
+		_DAnimatedGifEvents_SinkHelper objEventSinkHelper;
 
 		// Lock just this block for thread safety
 		System.Threading.Monitor.Enter(this);
@@ -233,8 +233,8 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			m_ConnectionPoint.Advise(objEventSinkHelper, out nCookie );
 
 			// Save utility information
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_dwCookie = nCookie;
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_RightMouseDownDelegate = eventHandler ;
+			objEventSinkHelper.m_dwCookie = nCookie;
+			objEventSinkHelper.m_RightMouseDownDelegate = eventHandler ;
 
 			// Add to ArrayList
 			m_aEventSinkHelpers.Add(objEventSinkHelper);
@@ -295,7 +295,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 	/// </summary>
 	public void add_LeftMouseUp(_DAnimatedGifEvents_LeftMouseUpEventHandler eventHandler)
 	{
-		System.Object objEventSinkHelper;
+		_DAnimatedGifEvents_SinkHelper objEventSinkHelper;
 
 		// Lock just this block for thread safety
 		System.Threading.Monitor.Enter(this);
@@ -313,8 +313,8 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			m_ConnectionPoint.Advise(objEventSinkHelper, out nCookie );
 
 			// Save utility information
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_dwCookie = nCookie;
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_LeftMouseUpDelegate = eventHandler ;
+			objEventSinkHelper.m_dwCookie = nCookie;
+			objEventSinkHelper.m_LeftMouseUpDelegate = eventHandler ;
 
 			// Add to ArrayList
 			m_aEventSinkHelpers.Add(objEventSinkHelper);
@@ -375,7 +375,7 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 	/// </summary>
 	public void add_RightMouseUp(_DAnimatedGifEvents_RightMouseUpEventHandler eventHandler)
 	{
-		System.Object objEventSinkHelper;
+		_DAnimatedGifEvents_SinkHelper objEventSinkHelper;
 
 		// Lock just this block for thread safety
 		System.Threading.Monitor.Enter(this);
@@ -393,8 +393,8 @@ internal sealed partial class _DAnimatedGifEvents_EventProvider : _DAnimatedGifE
 			m_ConnectionPoint.Advise(objEventSinkHelper, out nCookie );
 
 			// Save utility information
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_dwCookie = nCookie;
-			((_DAnimatedGifEvents_SinkHelper) objEventSinkHelper).m_RightMouseUpDelegate = eventHandler ;
+			objEventSinkHelper.m_dwCookie = nCookie;
+			objEventSinkHelper.m_RightMouseUpDelegate = eventHandler ;
 
 			// Add to ArrayList
 			m_aEventSinkHelpers.Add(objEventSinkHelper);
