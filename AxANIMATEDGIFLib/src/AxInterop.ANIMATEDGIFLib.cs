@@ -137,40 +137,35 @@ namespace AxANIMATEDGIFLib
         {
             // The COM event carries no data, so each relay raises the control's event with a new
             // empty EventArgs; the other handlers follow the same pattern.
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnIE4Restore(parent, e);
+            parent.RaiseOnIE4Restore(parent, new System.EventArgs());
         }
         /// <summary>
         ///ActiveX control _DAnimatedGifEvent_LeftMouseDown multicast event
         ///</summary>
         public virtual void LeftMouseDown()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnLeftMouseDown(parent, e);
+            parent.RaiseOnLeftMouseDown(parent, new System.EventArgs());
         }
         /// <summary>
         ///ActiveX control _DAnimatedGifEvent_RightMouseDown multicast event
         ///</summary>
         public virtual void RightMouseDown()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnRightMouseDown(parent, e);
+            parent.RaiseOnRightMouseDown(parent, new System.EventArgs());
         }
         /// <summary>
         ///ActiveX control _DAnimatedGifEvent_LeftMouseUp multicast event
         ///</summary>
         public virtual void LeftMouseUp()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnLeftMouseUp(parent, e);
+            parent.RaiseOnLeftMouseUp(parent, new System.EventArgs());
         }
         /// <summary>
         ///ActiveX control _DAnimatedGifEvent_RightMouseUp multicast event
         ///</summary>
         public virtual void RightMouseUp()
         {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnRightMouseUp(parent, e);
+            parent.RaiseOnRightMouseUp(parent, new System.EventArgs());
         }
     }
 }
