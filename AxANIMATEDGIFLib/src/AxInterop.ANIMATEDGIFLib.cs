@@ -52,7 +52,7 @@ namespace AxANIMATEDGIFLib
         /// </summary>
         private ANIMATEDGIFLib._DAnimatedGif Attached(string method)
         {
-            if ((this.ocx == null))
+            if (this.ocx == null)
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException(method, System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
@@ -72,12 +72,12 @@ namespace AxANIMATEDGIFLib
 
         protected override void AttachInterfaces()
         {
-            this.ocx = ((ANIMATEDGIFLib._DAnimatedGif)(this.GetOcx()));
+            this.ocx = (ANIMATEDGIFLib._DAnimatedGif) this.GetOcx();
         }
 
         internal void RaiseOnIE4Restore(object sender, System.EventArgs e)
         {
-            if ((this.IE4Restore != null))
+            if (this.IE4Restore != null)
             {
                 this.IE4Restore(sender, e);
             }
@@ -85,7 +85,7 @@ namespace AxANIMATEDGIFLib
 
         internal void RaiseOnLeftMouseDown(object sender, System.EventArgs e)
         {
-            if ((this.LeftMouseDown != null))
+            if (this.LeftMouseDown != null)
             {
                 this.LeftMouseDown(sender, e);
             }
@@ -93,7 +93,7 @@ namespace AxANIMATEDGIFLib
 
         internal void RaiseOnLeftMouseUp(object sender, System.EventArgs e)
         {
-            if ((this.LeftMouseUp != null))
+            if (this.LeftMouseUp != null)
             {
                 this.LeftMouseUp(sender, e);
             }
@@ -101,7 +101,7 @@ namespace AxANIMATEDGIFLib
 
         internal void RaiseOnRightMouseDown(object sender, System.EventArgs e)
         {
-            if ((this.RightMouseDown != null))
+            if (this.RightMouseDown != null)
             {
                 this.RightMouseDown(sender, e);
             }
@@ -109,7 +109,7 @@ namespace AxANIMATEDGIFLib
 
         internal void RaiseOnRightMouseUp(object sender, System.EventArgs e)
         {
-            if ((this.RightMouseUp != null))
+            if (this.RightMouseUp != null)
             {
                 this.RightMouseUp(sender, e);
             }
